@@ -97,17 +97,18 @@ namespace TextureMapper
 
 			e.Graphics.SmoothingMode = SmoothingMode.None;
 			// Works on a copy so clamping the outline never changes the band itself; left and top
-			// are pinned at 10 px outside the control, and width and height are capped at the
+			// are pinned at 10 px outside the control, shrinking width and height so the right and
+			// bottom edges stay where the band's are, and width and height are capped at the
 			// control size plus 10.
 			Rectangle r = new Rectangle(RubberBand.Location, RubberBand.Size);
 			if (r.X < -10)
 			{
-				r.Width -= (r.X + 10);
+				r.Width += (r.X + 10);
 				r.X = -10;
 			}
 			if (r.Y < -10)
 			{
-				r.Height -= (r.Y + 10);
+				r.Height += (r.Y + 10);
 				r.Y = -10;
 			}
 			if (r.Width > (OriginalImage.Width + 10))
