@@ -89,11 +89,14 @@ namespace TextureMapper
 				OriginalImage.BackgroundImage,
 				OriginalImage.Width,
 				OriginalImage.Height);
+			Image previousPreview = PreviewPictureBox.Image;
 			PreviewPictureBox.Image = 
 				CopyBitmap(
 				sourceImage,
 				RubberBand,
 				WrapMode);
+			sourceImage.Dispose();
+			if (previousPreview != null) previousPreview.Dispose();
 
 			e.Graphics.SmoothingMode = SmoothingMode.None;
 			// Works on a copy so clamping the outline never changes the band itself; left and top
@@ -121,7 +124,7 @@ namespace TextureMapper
 			}
 			// A 2 px white solid pass, then a black dashed pass over it, keeps the outline visible
 			// on both light and dark images.
-			Pen p = new Pen(new SolidBrush(Color.White));
+			Pen p = new Pen(Color.White);
 			try
 			{
 				p.Width = 2;

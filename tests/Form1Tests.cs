@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
@@ -238,6 +239,10 @@ namespace TextureMapper.Tests
 			IsColour(Color.Lime, preview, 75, 5);
 			IsColour(Color.Blue, preview, 5, 75);
 			IsColour(Color.Yellow, preview, 75, 75);
+			long before = Process.GetCurrentProcess().WorkingSet64;
+			for (int i = 0; i < 50; i++)
+				PaintImage().Dispose();
+			Assert.Less(Process.GetCurrentProcess().WorkingSet64 - before, 20 << 20, "memory kept by repaints");
 		}
 
 		[Test]
