@@ -177,7 +177,7 @@ namespace TextureMapper
 			this.MappingComboBox.Name = "MappingComboBox";
 			this.MappingComboBox.Size = new System.Drawing.Size(160, 24);
 			this.MappingComboBox.TabIndex = 1;
-			this.MappingComboBox.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+			this.MappingComboBox.SelectedIndexChanged += new System.EventHandler(this.MappingComboBox_SelectedIndexChanged);
 			// 
 			// MappingLabel
 			// 
@@ -305,12 +305,12 @@ namespace TextureMapper
 			this.OriginalImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
 			this.OriginalImage.TabIndex = 0;
 			this.OriginalImage.TabStop = false;
-			this.OriginalImage.DoubleClick += new System.EventHandler(this.pictureBox1_DoubleClick);
-			this.OriginalImage.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_MouseMove);
-			this.OriginalImage.Click += new System.EventHandler(this.pictureBox1_Click);
-			this.OriginalImage.Resize += new System.EventHandler(this.pictureBox1_Resize);
-			this.OriginalImage.Paint += new System.Windows.Forms.PaintEventHandler(this.pictureBox1_Paint);
-			this.OriginalImage.SizeChanged += new System.EventHandler(this.pictureBox1_SizeChanged);
+			this.OriginalImage.DoubleClick += new System.EventHandler(this.OriginalImage_DoubleClick);
+			this.OriginalImage.MouseMove += new System.Windows.Forms.MouseEventHandler(this.OriginalImage_MouseMove);
+			this.OriginalImage.Click += new System.EventHandler(this.OriginalImage_Click);
+			this.OriginalImage.Resize += new System.EventHandler(this.OriginalImage_Resize);
+			this.OriginalImage.Paint += new System.Windows.Forms.PaintEventHandler(this.OriginalImage_Paint);
+			this.OriginalImage.SizeChanged += new System.EventHandler(this.OriginalImage_SizeChanged);
 			// 
 			// timer1
 			// 

@@ -73,7 +73,7 @@ namespace TextureMapper
 		/// Returns early with no image or with a zero-sized band, which also leaves the preview
 		/// unchanged, for example after a double-click reset.
 		/// </summary>
-		private void pictureBox1_Paint(object sender, PaintEventArgs e)
+		private void OriginalImage_Paint(object sender, PaintEventArgs e)
 		{
 			if (OriginalImage.BackgroundImage == null)
 				return;
@@ -188,7 +188,7 @@ namespace TextureMapper
 		/// Drags are detected from MouseMove alone: the first move with the left button held picks
 		/// and starts an action, and later moves continue it.
 		/// </summary>
-		private void pictureBox1_MouseMove(object sender, MouseEventArgs e)
+		private void OriginalImage_MouseMove(object sender, MouseEventArgs e)
 		{
 			if (e.Button == MouseButtons.Left)
 			{
@@ -628,7 +628,7 @@ namespace TextureMapper
 			return p;
 		}
 
-		private void pictureBox1_Click(object sender, EventArgs e)
+		private void OriginalImage_Click(object sender, EventArgs e)
 		{
 
 		}
@@ -695,7 +695,7 @@ namespace TextureMapper
 			}
 		}
 
-		private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+		private void MappingComboBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			UpdateInfo();
 		}
@@ -802,12 +802,12 @@ namespace TextureMapper
 			UpdateSelection();
 		}
 
-		private void pictureBox1_Resize(object sender, EventArgs e)
+		private void OriginalImage_Resize(object sender, EventArgs e)
 		{
 			UpdateSelection();
 		}
 
-		private void pictureBox1_SizeChanged(object sender, EventArgs e)
+		private void OriginalImage_SizeChanged(object sender, EventArgs e)
 		{
 			UpdateSelection();
 		}
@@ -837,7 +837,7 @@ namespace TextureMapper
 		/// Double-click zeroes all four values and rebuilds, giving a zero-size band centred on the
 		/// image, which hides the outline.
 		/// </summary>
-		private void pictureBox1_DoubleClick(object sender, EventArgs e)
+		private void OriginalImage_DoubleClick(object sender, EventArgs e)
 		{
 			updatingText = true;
 
