@@ -124,19 +124,14 @@ namespace TextureMapper
 			}
 			// A 2 px white solid pass, then a black dashed pass over it, keeps the outline visible
 			// on both light and dark images.
-			Pen p = new Pen(Color.White);
-			try
+			using (Pen p = new Pen(Color.White))
 			{
 				p.Width = 2;
 				e.Graphics.DrawRectangle(p, r);
 				p.Color = Color.Black;
-				p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
-				p.LineJoin = System.Drawing.Drawing2D.LineJoin.Round;
+				p.DashStyle = DashStyle.Dash;
+				p.LineJoin = LineJoin.Round;
 				e.Graphics.DrawRectangle(p, r);
-			}
-			finally
-			{
-				if (p != null) p.Dispose();
 			}
 		}
 
@@ -160,8 +155,7 @@ namespace TextureMapper
 			bool flipY = ((wrapMode == WrapMode.TileFlipXY) || (wrapMode == WrapMode.TileFlipY));
 
 			Bitmap targetBitmap = new Bitmap(copyArea.Width, copyArea.Height);
-			Graphics g = Graphics.FromImage(targetBitmap);
-			try
+			using (Graphics g = Graphics.FromImage(targetBitmap))
 			{
 				// Mirroring uses a negative scale; the destination is then placed at negative
 				// coordinates so it lands back inside the bitmap. For width 100 with flipX,
@@ -175,10 +169,6 @@ namespace TextureMapper
 					g.DrawImage(source, destinationArea, copyArea, GraphicsUnit.Pixel);
 				}
 				catch (ArgumentException) { }
-			}
-			finally
-			{
-				if (g != null) g.Dispose();
 			}
 
 			return targetBitmap;
@@ -430,10 +420,10 @@ namespace TextureMapper
 				scaleFactor = .5m;
 
 			decimal x = RepeatsHorizontalUpDown.Value;
-			RubberBand.Width = (int)(x * scaleFactor * (decimal)OriginalImage.Width);
+			RubberBand.Width = (int)(x * scaleFactor * OriginalImage.Width);
 
 			x = RepeatsVerticalUpDown.Value;
-			RubberBand.Height = (int)(x * scaleFactor * (decimal)OriginalImage.Height);
+			RubberBand.Height = (int)(x * scaleFactor * OriginalImage.Height);
 
 			x = OffsetHorizontalUpDown.Value;
 			x *= OriginalImage.Width;
@@ -551,8 +541,8 @@ namespace TextureMapper
 		/// </summary>
 		private decimal OffsetVertical()
 		{
-			decimal vertical = RubberBand.Y + (decimal)RubberBand.Height * .5m;
-			decimal center = (decimal)OriginalImage.Height * .5m;
+			decimal vertical = RubberBand.Y + RubberBand.Height * .5m;
+			decimal center = OriginalImage.Height * .5m;
 			vertical -= center;
 			vertical *= -1;
 			vertical /= OriginalImage.Height;
@@ -569,8 +559,8 @@ namespace TextureMapper
 		/// </summary>
 		private decimal OffsetHorizontal()
 		{
-			decimal horizontal = RubberBand.X + (decimal)RubberBand.Width * .5m;
-			decimal center = (decimal)OriginalImage.Width * .5m;
+			decimal horizontal = RubberBand.X + RubberBand.Width * .5m;
+			decimal center = OriginalImage.Width * .5m;
 			horizontal -= center;
 			horizontal /= OriginalImage.Width;
 			if (horizontal < -1)
@@ -640,8 +630,8 @@ namespace TextureMapper
 		{
 			if (string.IsNullOrEmpty(openFileDialog1.InitialDirectory))
 			{
-				string s = System.Reflection.Assembly.GetExecutingAssembly().Location;
-				openFileDialog1.InitialDirectory = System.IO.Path.GetDirectoryName(s);
+				openFileDialog1.InitialDirectory = System.IO.Path.GetDirectoryName(
+					System.Reflection.Assembly.GetExecutingAssembly().Location);
 			}
 
 			openFileDialog1.DefaultExt = "jpg";
