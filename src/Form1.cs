@@ -419,26 +419,26 @@ namespace TextureMapper
 			if (MappingComboBox.SelectedIndex == 1)
 				scaleFactor = .5m;
 
-			decimal x = RepeatsHorizontalUpDown.Value;
-			RubberBand.Width = (int)(x * scaleFactor * OriginalImage.Width);
+			decimal value = RepeatsHorizontalUpDown.Value;
+			RubberBand.Width = (int)(value * scaleFactor * OriginalImage.Width);
 
-			x = RepeatsVerticalUpDown.Value;
-			RubberBand.Height = (int)(x * scaleFactor * OriginalImage.Height);
+			value = RepeatsVerticalUpDown.Value;
+			RubberBand.Height = (int)(value * scaleFactor * OriginalImage.Height);
 
-			x = OffsetHorizontalUpDown.Value;
-			x *= OriginalImage.Width;
-			x += OriginalImage.Width * .5m;
-			x -= RubberBand.Width * .5m;
-			RubberBand.X = (int)x;
+			value = OffsetHorizontalUpDown.Value;
+			value *= OriginalImage.Width;
+			value += OriginalImage.Width * .5m;
+			value -= RubberBand.Width * .5m;
+			RubberBand.X = (int)value;
 
 			// The vertical offset is negated, so positive values move the band up in screen
 			// coordinates.
-			x = OffsetVerticalUpDown.Value;
-			x *= OriginalImage.Height;
-			x *= -1;
-			x += OriginalImage.Height * .5m;
-			x -= RubberBand.Height * .5m;
-			RubberBand.Y = (int)x;
+			value = OffsetVerticalUpDown.Value;
+			value *= OriginalImage.Height;
+			value *= -1;
+			value += OriginalImage.Height * .5m;
+			value -= RubberBand.Height * .5m;
+			RubberBand.Y = (int)value;
 
 			OriginalImage.Invalidate();
 			// Lets the repaint queued by Invalidate run now, so the outline follows edits at once.
